@@ -1,0 +1,86 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using Library.Web.ViewModels;
+using Library.Web.Models;
+using Library.Web.Controllers;
+
+// File org: controllers folder 
+// Component: BooksController
+// Package: Library.Web.Controllers
+// Import : Library.Web.ViewModels, Library.Web.Models
+
+namespace Library.Web.Controllers
+{
+    /// <summary>
+    /// Books controller handling normal user actions
+    /// </summary>
+    public class BooksController : BaseController
+    {
+        public ActionResult Index(int? page)
+        {
+            #region Method Logic
+
+            BookViewModel model = new BookViewModel();
+            // A missing page query value falls back to the first page.
+            model.GetBookPage(page ?? 1);
+
+            return View(model);
+
+            #endregion
+        }
+
+        /// <summary>
+        /// The posted model is built by the default constructor before binding, so Books still
+        /// holds the sample array and search fields do not narrow the page.
+        /// </summary>
+        [HttpPost]
+        public ActionResult Index(int? page, BookViewModel viewModel)
+        {
+            #region Method Logic
+
+            viewModel.GetBookPage(page ?? 1);
+
+            return View(viewModel);
+
+            #endregion
+        }
+
+        public ActionResult Details(int id, int? page)
+        {
+            #region Method Logic
+
+            BookViewModel model = new BookViewModel();
+            // An id with no matching book throws inside GetBookById rather than returning a
+            // not-found result.
+            Book book = model.GetBookById(id, page ?? 1);
+
+            return View(book);
+
+            #endregion
+        }
+
+        [HttpPost]
+        public ActionResult Details(Book book)
+        {
+            #region Method Logic
+
+            if (ModelState.IsValid)
+            {
+                // A valid post redirects without a page value, so Details starts again on comment
+                // page 1.
+                return RedirectToAction("Details", new { id = book.BookId });
+            }
+            else
+            {
+                BookViewModel model = new BookViewModel();
+                // CurrentPage + 1 is passed on, which implies CurrentPage counts from zero while
+                // the page argument counts from one; for example CurrentPage 2 reloads page 3.
+                book = model.GetBookById(book.BookId, book.BookComments != null ? book.BookComments.CurrentPage + 1 : 1);
+                return View(book);
+            }
+
+            #endregion
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Web;
+
+// File org: Models folder 
+// Component: IFormsAuthenticationService    
+// Package: Library.Web.Models
+
+namespace Library.Web.Models
+{
+    /// <summary>
+    /// IFormsAuthenticationService interface definition
+    /// </summary>
+    public interface IFormsAuthenticationService
+    {
+        /// <summary>
+        /// When createPersistentCookie is true the sign-in is meant to outlast the browser session.
+        /// </summary>
+        void SignIn(string userName, bool createPersistentCookie);
+
+        void SignOut();
+    }
+}
