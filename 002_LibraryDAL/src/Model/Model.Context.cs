@@ -7,7 +7,7 @@ namespace Library.DAL.Model
     /// Context for the catalogue model; every set is bound to the "LibraryEntities" container name
     /// passed to the base constructor.
     /// </summary>
-    public class LibraryEntities : ObjectContext
+    public partial class LibraryEntities : ObjectContext
     {
         /// <summary>
         /// Reads the connection string named LibraryEntities from the application configuration.
