@@ -31,8 +31,8 @@ namespace Library.Web.Controllers
         }
 
         /// <summary>
-        /// The posted model is built by the default constructor before binding, so Books still
-        /// holds the sample array and search fields do not narrow the page.
+        /// The posted model is built by the default constructor before binding, so Books holds
+        /// the sample array and the bound search fields narrow it.
         /// </summary>
         [HttpPost]
         public ActionResult Index(int? page, BookViewModel viewModel)

@@ -45,10 +45,16 @@ namespace Library.Web.ViewModels
         // gets a page of results
         public void GetBookPage(int page)
         {
-            // Books is set by the constructor, so this always pages the built-in sample array,
-            // never a filtered list; the AuthorNames, Title and IsLoan fields play no part here.
-            // The page number goes to PagedList unchanged.
-            BookSearchResult = new PagedList<Book>(Books.AsQueryable(), page);
+            // Title and AuthorNames narrow by containment when given; IsLoan, when checked, keeps
+            // the loaned books only. The page number goes to PagedList unchanged.
+            var books = Books.AsQueryable();
+            if (!String.IsNullOrEmpty(Title))
+                books = books.Where(b => b.Title.Contains(Title));
+            if (!String.IsNullOrEmpty(AuthorNames))
+                books = books.Where(b => b.Authors != null && b.Authors.Contains(AuthorNames));
+            if (IsLoan)
+                books = books.Where(b => b.IsLoaned);
+            BookSearchResult = new PagedList<Book>(books, page);
         }
 
         // gets the book by ID and the comments of that book

@@ -29,12 +29,20 @@ namespace Library.Web.Areas.Admin.ViewModels
 
         #region Actions
         /// <summary>
-        /// The body is empty, so calling this stores nothing and the Repository inherited from the
-        /// base is never used here.
+        /// Stores the book through the Repository inherited from the base; a book with no image
+        /// gets an empty cover address.
         /// </summary>
         public void SaveBook()
         {
             #region Service Logic
+
+            Repository.Add(new Library.DAL.Model.Book
+            {
+                Title = Book.Title,
+                CoverUrl = Book.ImageUrl ?? "",
+                AddDate = DateTime.Now
+            });
+            Repository.Save();
 
             #endregion
         }

@@ -1,0 +1,22 @@
+using System.Web.Mvc;
+
+// File org: Areas -> Folder: Admin
+// Component: AdminAreaRegistration
+// Package: Library.Web.Areas.Admin
+
+namespace Library.Web.Areas.Admin
+{
+    public class AdminAreaRegistration : AreaRegistration
+    {
+        public override string AreaName
+        {
+            get { return "Admin"; }
+        }
+
+        public override void RegisterArea(AreaRegistrationContext context)
+        {
+            context.MapRoute("Admin_default", "Admin/{controller}/{action}/{id}",
+                new { controller = "AddBook", action = "Index", id = UrlParameter.Optional });
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Web.Mvc;
+using Library.Web.Areas.Admin.ViewModels;
+using Library.Web.Controllers;
+
+// File org: Areas -> Folder: Admin
+// Component: AddBookController
+// Package: Library.Web.Areas.Admin.Controllers
+// Import : Library.Web.Areas.Admin.ViewModels
+
+namespace Library.Web.Areas.Admin.Controllers
+{
+    /// <summary>
+    /// Admin form that adds a book to the catalogue
+    /// </summary>
+    public class AddBookController : BaseController
+    {
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult Index(AddBookViewModel viewModel)
+        {
+            viewModel.SaveBook();
+
+            return RedirectToAction("Index");
+        }
+    }
+}
