@@ -1,0 +1,1 @@
+../../../../../001_Hub/src/Scripts/hub-publish.js
