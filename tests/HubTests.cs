@@ -129,9 +129,9 @@ namespace BackEnd.Tests
             var builder = new ResourceManifestBuilder { BasePath = "/Modules/Hub/" };
             new Hub.ResourceManifest().BuildManifests(builder);
             builder.BasePath = null;
-            builder.Add().DefineScript("jQuery").SetUrl("/Scripts/jquery.min.js");
+            builder.Add().DefineScript("jQuery").SetUrl("/javascript/jquery/jquery.min.js");
 
-            Assert.Equal(new[] { "/Scripts/jquery.min.js", "/Modules/Hub/Scripts/jquery.pwi-min.js", "/Modules/Hub/Scripts/hub-publish.js" },
+            Assert.Equal(new[] { "/javascript/jquery/jquery.min.js", "/Modules/Hub/Scripts/jquery.pwi-min.js", "/Modules/Hub/Scripts/hub-publish.js" },
                 ResourceManifestBuilder.Require("script", "HubJS").Select(r => r.Url));
             Assert.Equal("/Modules/Hub/Styles/hub.css", ResourceManifestBuilder.Require("stylesheet", "HubCSS").Single().Url);
         }

@@ -31,7 +31,7 @@ namespace HubSite
             var builder = new ResourceManifestBuilder { BasePath = "/Modules/Hub/" };
             new Hub.ResourceManifest().BuildManifests(builder);
             builder.BasePath = null;
-            builder.Add().DefineScript("jQuery").SetUrl("/Scripts/jquery.min.js");
+            builder.Add().DefineScript("jQuery").SetUrl("/javascript/jquery/jquery.min.js");
 
             var routes = new List<RouteDescriptor>();
             new Routes().GetRoutes(routes);
