@@ -1,8 +1,11 @@
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using System.Web.WebPages;
 using Hub;
 using Hub.Controllers;
 using Hub.Models;
@@ -41,6 +44,11 @@ namespace BackEnd.Tests
             var stored = _repository.Table.Single();
             Assert.Equal(1, stored.Id);
             Assert.Equal("A", stored.Title);
+
+            // An entry edited to no picture address matches no address, as NULL in SQL.
+            _publish.EditMapping(new ShareContentPartRecord { Id = 1, Title = "A" });
+            Assert.Equal("true", ((ContentResult)_publish.SaveMapping("http://x/b.png", "B", "")).Content);
+            Assert.Equal(new[] { "A", "B" }, _repository.Table.Select(m => m.Title));
         }
 
         [Fact]
@@ -111,8 +119,10 @@ namespace BackEnd.Tests
         private class Context : HttpContextBase
         {
             private readonly HttpRequestBase _request;
+            private readonly IDictionary _items = new Hashtable();
             public Context(string path) { _request = new PathRequest(path); }
             public override HttpRequestBase Request { get { return _request; } }
+            public override IDictionary Items { get { return _items; } }
         }
 
         private class PathRequest : HttpRequestBase
@@ -121,19 +131,35 @@ namespace BackEnd.Tests
             public PathRequest(string path) { _path = path; }
             public override string AppRelativeCurrentExecutionFilePath { get { return _path; } }
             public override string PathInfo { get { return ""; } }
+            public override bool IsLocal { get { return false; } }
         }
 
         [Fact]
-        public void RequiringHubJSLoadsItsDependenciesFirst()
+        public void RequiredResourcesComeAfterTheirDependenciesOnceAPage()
         {
             var builder = new ResourceManifestBuilder { BasePath = "/Modules/Hub/" };
             new Hub.ResourceManifest().BuildManifests(builder);
             builder.BasePath = null;
             builder.Add().DefineScript("jQuery").SetUrl("/javascript/jquery/jquery.min.js");
 
-            Assert.Equal(new[] { "/javascript/jquery/jquery.min.js", "/Modules/Hub/Scripts/jquery.pwi-min.js", "/Modules/Hub/Scripts/hub-publish.js" },
-                ResourceManifestBuilder.Require("script", "HubJS").Select(r => r.Url));
-            Assert.Equal("/Modules/Hub/Styles/hub.css", ResourceManifestBuilder.Require("stylesheet", "HubCSS").Single().Url);
+            var context = new Context("~/Hub/Publish");
+            var page = new RequiringPage { ViewContext = new ViewContext { HttpContext = context } };
+            var output = new StringWriter();
+            page.ExecutePageHierarchy(new WebPageContext(context, null, null), output, null);
+            Assert.Equal("<link rel=\"stylesheet\" type=\"text/css\" href=\"/Modules/Hub/Styles/pwi.css\" />\n" +
+                "<script type=\"text/javascript\" src=\"/javascript/jquery/jquery.min.js\"></script>\n" +
+                "<script type=\"text/javascript\" src=\"/Modules/Hub/Scripts/jquery.pwi-min.js\"></script>\n" +
+                "<script type=\"text/javascript\" src=\"/Modules/Hub/Scripts/hub-publish.js\"></script>\n", output.ToString());
+        }
+
+        private class RequiringPage : Orchard.Mvc.ViewEngines.Razor.WebViewPage<object>
+        {
+            public override void Execute()
+            {
+                Style.Require("PWI");
+                Script.Require("HubJS");
+                Script.Require("jQuery");
+            }
         }
     }
 }

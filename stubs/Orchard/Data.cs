@@ -39,9 +39,15 @@ namespace Orchard.Data
             get { return _rows.AsQueryable(); }
         }
 
+        /// <summary>A row whose column the predicate reads is null does not match, as against NULL in SQL.</summary>
         public IEnumerable<T> Fetch(Expression<Func<T, bool>> predicate)
         {
-            return Table.Where(predicate).ToList();
+            var matches = predicate.Compile();
+            return _rows.Where(row =>
+            {
+                try { return matches(row); }
+                catch (NullReferenceException) { return false; }
+            }).ToList();
         }
 
         public void Create(T entity)

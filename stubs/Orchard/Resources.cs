@@ -2,6 +2,8 @@
 // address and dependencies, which a view requires by name, dependencies first.
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Web.WebPages;
 
 namespace Orchard.UI.Resources
 {
@@ -24,22 +26,34 @@ namespace Orchard.UI.Resources
             Manifests.Add(manifest);
             return manifest;
         }
+    }
 
-        /// <summary>The named resource of the type ("stylesheet" or "script") after its dependencies.</summary>
-        public static List<ResourceDefinition> Require(string type, string name)
+    /// <summary>A page's styles or scripts: a required resource's tag is written into the page after
+    /// the tags of its dependencies, each resource once a page.</summary>
+    public class ResourceRegister
+    {
+        private readonly WebPageBase _page;
+        private readonly string _type;
+        private readonly List<ResourceDefinition> _written = new List<ResourceDefinition>();
+
+        public ResourceRegister(WebPageBase page, string type)
         {
-            var required = new List<ResourceDefinition>();
-            Require(type, name, required);
-            return required;
+            _page = page;
+            _type = type;
         }
 
-        private static void Require(string type, string name, List<ResourceDefinition> required)
+        public void Require(string name)
         {
-            var resource = Manifests.SelectMany(m => m.Resources).First(r => r.Type == type && r.Name == name);
+            var resource = ResourceManifestBuilder.Manifests.SelectMany(m => m.Resources).First(r => r.Type == _type && r.Name == name);
+            if (_written.Contains(resource))
+                return;
             foreach (var dependency in resource.Dependencies)
-                Require(type, dependency, required);
-            if (!required.Contains(resource))
-                required.Add(resource);
+                Require(dependency);
+            _written.Add(resource);
+            var url = WebUtility.HtmlEncode(resource.Url);
+            _page.WriteLiteral(_type == "script"
+                ? "<script type=\"text/javascript\" src=\"" + url + "\"></script>\n"
+                : "<link rel=\"stylesheet\" type=\"text/css\" href=\"" + url + "\" />\n");
         }
     }
 
