@@ -1,6 +1,5 @@
 // Stands in for Orchard's Razor view base class: a view requires its styles and scripts by name
 // through Style and Script.
-using System.Web.Mvc;
 using Orchard.UI.Resources;
 
 namespace Orchard.Mvc.ViewEngines.Razor
