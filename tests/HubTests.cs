@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -81,6 +82,12 @@ namespace BackEnd.Tests
         {
             _publish.SaveMapping("http://x/a.png", "A", "");
 
+            // An anonymous visitor is refused before the action runs.
+            var anonymous = new Context("~/Hub/Publish/DeleteMapping/1");
+            _publish.ActionInvoker.InvokeAction(new ControllerContext(anonymous, new RouteData(), _publish), "DeleteMapping");
+            Assert.Equal(401, anonymous.Response.StatusCode);
+            Assert.Single(_repository.Table);
+
             Assert.Equal("ViewAll", ((RedirectToRouteResult)_publish.DeleteMapping(1)).RouteValues["action"]);
             Assert.Empty(_repository.Table);
         }
@@ -120,9 +127,18 @@ namespace BackEnd.Tests
         {
             private readonly HttpRequestBase _request;
             private readonly IDictionary _items = new Hashtable();
+            private readonly HttpResponseBase _response = new StatusResponse();
             public Context(string path) { _request = new PathRequest(path); }
             public override HttpRequestBase Request { get { return _request; } }
+            public override HttpResponseBase Response { get { return _response; } }
             public override IDictionary Items { get { return _items; } }
+            public override IPrincipal User { get { return new GenericPrincipal(new GenericIdentity(""), null); } }
+        }
+
+        private class StatusResponse : HttpResponseBase
+        {
+            public override int StatusCode { get; set; }
+            public override string StatusDescription { get; set; }
         }
 
         private class PathRequest : HttpRequestBase
@@ -132,6 +148,7 @@ namespace BackEnd.Tests
             public override string AppRelativeCurrentExecutionFilePath { get { return _path; } }
             public override string PathInfo { get { return ""; } }
             public override bool IsLocal { get { return false; } }
+            public override string HttpMethod { get { return "GET"; } }
         }
 
         [Fact]

@@ -2,6 +2,7 @@
 // it runs the migration, builds the resource manifests (with Orchard's own jQuery), adds the
 // module's routes and Orchard's module route, creates the controllers with HubService over the
 // in-memory repository, builds ShareHandler for each request and finds the views in the module.
+// Its AccountController stands in for Orchard's sign-in.
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -40,6 +41,7 @@ namespace HubSite
             RouteTable.Routes.Add(new Route("Hub/{controller}/{action}/{id}",
                 new RouteValueDictionary { { "area", "Hub" }, { "action", "Index" }, { "id", UrlParameter.Optional } },
                 new RouteValueDictionary(), new RouteValueDictionary { { "area", "Hub" } }, new MvcRouteHandler()));
+            RouteTable.Routes.MapRoute("LogOn", "Users/Account/LogOn", new { controller = "Account", action = "LogOn" });
 
             var modules = new[] { "~/Modules/{2}/Views/{1}/{0}.cshtml" };
             ViewEngines.Engines.Clear();
@@ -56,7 +58,7 @@ namespace HubSite
         {
             protected override IController GetControllerInstance(RequestContext requestContext, Type controllerType)
             {
-                if (controllerType == null)
+                if (controllerType == null || controllerType == typeof(AccountController))
                     return base.GetControllerInstance(requestContext, controllerType);
                 return (IController)Activator.CreateInstance(controllerType, new HubService(_repository));
             }

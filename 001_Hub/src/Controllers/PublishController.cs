@@ -5,6 +5,7 @@ using Orchard.Themes;
 
 namespace Hub.Controllers {
 	[Themed]
+	[Authorize]
 	public class PublishController : Controller {
 		private readonly IHubService _hubService;
 		public PublishController(IHubService hubService) {
@@ -50,7 +51,8 @@ namespace Hub.Controllers {
 		public ActionResult DeleteMapping(int? id) {
 			if (id != null) {
 				var record = _hubService.RetriveMapping(id.Value);
-				_hubService.DeleteContent(record);
+				if (record != null)
+					_hubService.DeleteContent(record);
 				return RedirectToAction("ViewAll");
 			} else {
 				return RedirectToAction("ViewAll");
