@@ -71,6 +71,7 @@ namespace BackEnd.Tests
             Assert.Equal("Sam Reader", book.BookStatus.LoanedBy);
             Assert.Equal(3, book.BookComments.TotalPages);
             Assert.Equal("Comment 11", book.BookComments.Result.First().Title);
+            Assert.IsType<HttpNotFoundResult>(new BooksController().Details(5, null));
         }
 
         [Fact]
@@ -87,6 +88,7 @@ namespace BackEnd.Tests
             var shown = (Book)((ViewResult)controller.Details(posted)).Model;
             Assert.Equal(2, shown.BookComments.CurrentPage);
             Assert.Equal("Comment 21", shown.BookComments.Result.First().Title);
+            Assert.IsType<HttpNotFoundResult>(controller.Details(new Book { BookId = 5 }));
         }
 
         [Fact]

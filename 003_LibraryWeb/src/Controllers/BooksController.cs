@@ -51,9 +51,10 @@ namespace Library.Web.Controllers
             #region Method Logic
 
             BookViewModel model = new BookViewModel();
-            // An id with no matching book throws inside GetBookById rather than returning a
-            // not-found result.
+            // An id with no matching book gets a not-found result.
             Book book = model.GetBookById(id, page ?? 1);
+            if (book == null)
+                return HttpNotFound();
 
             return View(book);
 
@@ -77,6 +78,8 @@ namespace Library.Web.Controllers
                 // CurrentPage + 1 is passed on, which implies CurrentPage counts from zero while
                 // the page argument counts from one; for example CurrentPage 2 reloads page 3.
                 book = model.GetBookById(book.BookId, book.BookComments != null ? book.BookComments.CurrentPage + 1 : 1);
+                if (book == null)
+                    return HttpNotFound();
                 return View(book);
             }
 

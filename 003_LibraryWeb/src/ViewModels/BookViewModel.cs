@@ -60,13 +60,13 @@ namespace Library.Web.ViewModels
         // gets the book by ID and the comments of that book
         public Book GetBookById(int bookId, int commentsPage)
         {
-            // FirstOrDefault yields null for an unknown id, and the next line then throws
-            // NullReferenceException. Many samples share BookId 2, so an id of 2 returns only the
-            // first of them.
+            // FirstOrDefault yields null for an unknown id, which is returned as it is. Many
+            // samples share BookId 2, so an id of 2 returns only the first of them.
             Book book = Books.Where(b => b.BookId == bookId).FirstOrDefault();
             // Only comments whose BookId matches are paged. With the sample data, id 1 gets all 15
             // comments and any other id gets an empty list.
-            book.BookComments = new PagedList<BookComment>(BookComments.Where(b => b.BookId == bookId).AsQueryable(), commentsPage);
+            if (book != null)
+                book.BookComments = new PagedList<BookComment>(BookComments.Where(b => b.BookId == bookId).AsQueryable(), commentsPage);
             return book;
         }
 
