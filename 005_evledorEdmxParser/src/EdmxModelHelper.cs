@@ -18,31 +18,32 @@ namespace evledor.EdmxParser
             // Passing through the builder validates the keywords and throws ArgumentException on a
             // malformed string before any connection is attempted.
             var ecbuilder = new EntityConnectionStringBuilder(connectionString);
-            var conn = new EntityConnection(ecbuilder.ConnectionString);
-            var context = new LibraryEntities(conn);
-            
-            // SingleOrDefault yields null when the C-space holds no container and throws if it
-            // holds more than one; the loop below assumes exactly one.
-            var container = GetEntityContainer(context);
-            var entities = GetEntitiesSetsFromContainer(container);
-            foreach (EntitySetBase entity in entities)
+            using (var conn = new EntityConnection(ecbuilder.ConnectionString))
+            using (var context = new LibraryEntities(conn))
             {
-                Console.WriteLine(entity.Name);
-                Console.WriteLine("\tOf type: " + entity.ElementType.FullName);
-                Console.WriteLine("\tNavigation props:");
-                var navProps = GetNavigationProperties(entity);
-                foreach (var navprop in navProps)
+                // SingleOrDefault yields null when the C-space holds no container and throws if it
+                // holds more than one; the loop below assumes exactly one.
+                var container = GetEntityContainer(context);
+                var entities = GetEntitiesSetsFromContainer(container);
+                foreach (EntitySetBase entity in entities)
                 {
-                    Console.WriteLine("\t\t" + navprop);
+                    Console.WriteLine(entity.Name);
+                    Console.WriteLine("\tOf type: " + entity.ElementType.FullName);
+                    Console.WriteLine("\tNavigation props:");
+                    var navProps = GetNavigationProperties(entity);
+                    foreach (var navprop in navProps)
+                    {
+                        Console.WriteLine("\t\t" + navprop);
+                    }
+                    Console.WriteLine("\tKeys:");
+                    var keys = GetKeys(entity);
+                    foreach (EdmMember key in keys)
+                    {
+                        Console.WriteLine("\t\t["+GetEdmMemberClrType(key).ToString()+"] " + key.Name);
+                    }
+                    Console.WriteLine();
+                    Console.WriteLine();
                 }
-                Console.WriteLine("\tKeys:");
-                var keys = GetKeys(entity);
-                foreach (EdmMember key in keys)
-                {
-                    Console.WriteLine("\t\t["+GetEdmMemberClrType(key).ToString()+"] " + key.Name);
-                }
-                Console.WriteLine();
-                Console.WriteLine();
             }
             // Waits for Enter so the console output stays visible.
             Console.ReadLine();
