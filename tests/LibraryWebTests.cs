@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web.Mvc;
 using Library.DAL.Interfaces;
 using Library.Web;
+using Library.Web.Areas.Admin.Controllers;
 using Library.Web.Areas.Admin.ViewModels;
 using Library.Web.Controllers;
 using Library.Web.Infrastructure;
@@ -103,6 +104,7 @@ namespace BackEnd.Tests
             LibraryDatabase.Create();
             MvcApplication.RegisterDependencies();
 
+            Assert.IsType<ViewResult>(new AddBookController().Index(new AddBookViewModel { Book = new Book() }));
             new AddBookViewModel { Book = new Book { Title = "Refactoring" } }.SaveBook();
 
             var stored = ObjectFactory.GetInstance<IRepository>().Books.Single();

@@ -1,3 +1,4 @@
+using System;
 using System.Web.Mvc;
 using Library.Web.Areas.Admin.ViewModels;
 using Library.Web.Controllers;
@@ -22,6 +23,10 @@ namespace Library.Web.Areas.Admin.Controllers
         [HttpPost]
         public ActionResult Index(AddBookViewModel viewModel)
         {
+            // The catalogue stores no book without a title: the form is shown again.
+            if (String.IsNullOrEmpty(viewModel.Book.Title))
+                return View(viewModel);
+
             viewModel.SaveBook();
 
             return RedirectToAction("Index");
