@@ -1,1 +1,1 @@
-../../../../../001_Hub/src/Scripts/hub-publish.js
+../../../../../Hub/Scripts/hub-publish.js
