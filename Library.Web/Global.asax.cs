@@ -5,11 +5,6 @@ using Library.DAL;
 using Library.DAL.Interfaces;
 using StructureMap;
 
-// File org: site root
-// Component: MvcApplication
-// Package: Library.Web
-// Import : Library.DAL, StructureMap
-
 namespace Library.Web
 {
     /// <summary>

@@ -1,9 +1,5 @@
 using System.Web.Mvc;
 
-// File org: controllers folder 
-// Component: BaseController
-// Package: Library.Web.Controllers
-
 namespace Library.Web.Controllers
 {
     /// <summary>

@@ -5,11 +5,6 @@ using Library.Web.ViewModels;
 using Library.Web.Models;
 using Library.Web.Controllers;
 
-// File org: controllers folder 
-// Component: BooksController
-// Package: Library.Web.Controllers
-// Import : Library.Web.ViewModels, Library.Web.Models
-
 namespace Library.Web.Controllers
 {
     /// <summary>

@@ -1,11 +1,6 @@
 using System;
 using Library.Web.Infrastructure;
 
-// File org: Models folder 
-// Component: Book    
-// Package: Library.Web.Models
-// Import : Library.Web.Infrastructure
-
 namespace Library.Web.Models
 {
     /// <summary>

@@ -1,9 +1,5 @@
 using System;
 
-// File org: Models folder 
-// Component: BookComment    
-// Package: Library.Web.Models
-
 namespace Library.Web.Models
 {
     /// <summary>

@@ -1,9 +1,5 @@
 using System;
 
-// File org: Models folder 
-// Component: BookStatus    
-// Package: Library.Web.Models
-
 namespace Library.Web.Models
 {
     /// <summary>

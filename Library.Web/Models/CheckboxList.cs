@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 
-// File org: Models folder 
-// Component: CheckboxList, CheckboxListItem    
-// Package: Library.Web.Models
-
 namespace Library.Web.Models
 {
     /// <summary>

@@ -1,9 +1,5 @@
 using System.Web;
 
-// File org: Models folder 
-// Component: IFormsAuthenticationService    
-// Package: Library.Web.Models
-
 namespace Library.Web.Models
 {
     /// <summary>

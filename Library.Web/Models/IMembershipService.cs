@@ -1,11 +1,6 @@
 using System.Web;
 using System.Web.Security;
 
-// File org: Models folder 
-// Component: IMembershipService    
-// Package: Library.Web.Models
-// Import: System.Web.Security
-
 namespace Library.Web.Models
 {
     /// <summary>

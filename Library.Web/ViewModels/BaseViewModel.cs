@@ -2,11 +2,6 @@ using Library.DAL.Interfaces;
 using Library.Web.ViewModels;
 using StructureMap;
 
-// File org: ViewModels folder
-// Component: ViewModel
-// Package: Library.Web.ViewModels
-// Import : Library.DAL
-
 namespace Library.Web.ViewModels
 {
     #region Constructor Methods

@@ -6,11 +6,6 @@ using Library.Web.Infrastructure;
 using Library.Web.Models;
 using System.Web.Mvc;
 
-// File org: ViewModels folder
-// Component: ViewModel
-// Package: Library.Web.ViewModels
-// Import : Library.Web.Models, Library.Web.Infrastructure
-
 namespace Library.Web.ViewModels
 {
     #region Constructor Methods

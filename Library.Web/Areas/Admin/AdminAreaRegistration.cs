@@ -1,9 +1,5 @@
 using System.Web.Mvc;
 
-// File org: Areas -> Folder: Admin
-// Component: AdminAreaRegistration
-// Package: Library.Web.Areas.Admin
-
 namespace Library.Web.Areas.Admin
 {
     public class AdminAreaRegistration : AreaRegistration

@@ -3,11 +3,6 @@ using System.Web.Mvc;
 using Library.Web.Areas.Admin.ViewModels;
 using Library.Web.Controllers;
 
-// File org: Areas -> Folder: Admin
-// Component: AddBookController
-// Package: Library.Web.Areas.Admin.Controllers
-// Import : Library.Web.Areas.Admin.ViewModels
-
 namespace Library.Web.Areas.Admin.Controllers
 {
     /// <summary>

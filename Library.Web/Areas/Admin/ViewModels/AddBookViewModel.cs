@@ -3,11 +3,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using Library.Web.ViewModels;
 
-// File org: Areas -> Folder: Admin
-// Component: ViewModel
-// Package: Library.Web.Areas.Admin.ViewModels
-// Import : Library.Web.ViewModels
-
 namespace Library.Web.Areas.Admin.ViewModels
 {
     #region Constructor Methods
