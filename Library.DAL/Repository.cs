@@ -38,7 +38,7 @@ namespace Library.DAL
             {
                 throw new System.ArgumentNullException();
             }
-            else if (entity != null)
+            else
             {
                 // The entity is only marked as added; its row is written on the next Save.
                 _ctx.Books.AddObject(entity);
@@ -62,7 +62,7 @@ namespace Library.DAL
             {
                 throw new System.ArgumentNullException();
             }
-            else if (entity != null)
+            else
             {
                 _ctx.Categories.AddObject(entity);
             }

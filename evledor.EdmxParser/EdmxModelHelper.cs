@@ -99,7 +99,7 @@ namespace evledor.EdmxParser
         public List<EdmMember> GetKeys(EntitySetBase entityType)
         {
             var entity = ConvertEntityBaseToEntityType(entityType);
-            return entity.KeyMembers.Select(keyMember => keyMember).ToList();
+            return entity.KeyMembers.ToList();
         }
 
         public Type GetEdmMemberClrType(EdmMember edmMember)

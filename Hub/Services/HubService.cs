@@ -24,8 +24,7 @@ namespace Hub.Services
 
         public ShareContentPartRecord RetriveMapping(int id) {
             // Returns null when no entry has this id.
-            var content =_shareContentRepository.Fetch(c => c.Id == id).FirstOrDefault();
-            return content ?? null;
+            return _shareContentRepository.Fetch(c => c.Id == id).FirstOrDefault();
         }
       
         public void PublishContent(ShareContentPartRecord content) {
