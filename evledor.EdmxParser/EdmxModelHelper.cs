@@ -90,15 +90,15 @@ namespace evledor.EdmxParser
             return entities.ToList();
         }
 
-        public List<string> GetNavigationProperties(EntitySetBase entityType)
+        public List<string> GetNavigationProperties(EntitySetBase entitySet)
         {
-            var entity = ConvertEntityBaseToEntityType(entityType);
+            var entity = ConvertEntityBaseToEntityType(entitySet);
             return entity.NavigationProperties.Select(navProp => navProp.Name).ToList();
         }
 
-        public List<EdmMember> GetKeys(EntitySetBase entityType)
+        public List<EdmMember> GetKeys(EntitySetBase entitySet)
         {
-            var entity = ConvertEntityBaseToEntityType(entityType);
+            var entity = ConvertEntityBaseToEntityType(entitySet);
             return entity.KeyMembers.ToList();
         }
 
